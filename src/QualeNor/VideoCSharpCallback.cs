@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace QualeNor
+{
+    public delegate void RecvEventNotify(string data);
+}
