@@ -1,8 +1,200 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using HCVideoSDKExport;
 
 namespace QualeNor
 {
+    //INI文件读写：程序工作目录下的一个文件
+    static class OperateIniFile
+    {
+        public static string FileName
+        {
+            get { return Path.Combine(Environment.CurrentDirectory, "QualeNor.ini"); }
+        }
+
+        public static string ReadIniData(string section, string key, string defaultValue)
+        {
+            List<string> lines = ReadLines();
+            int index = FindKey(lines, section, key);
+            return index < 0 ? defaultValue : lines[index].Substring(lines[index].IndexOf('=') + 1);
+        }
+
+        public static void WriteIniData(string section, string key, string value)
+        {
+            List<string> lines = ReadLines();
+            int index = FindKey(lines, section, key);
+            if (index >= 0)
+            {
+                lines[index] = key + "=" + value;
+            }
+            else
+            {
+                int start = lines.IndexOf("[" + section + "]");
+                if (start < 0)
+                {
+                    lines.Add("[" + section + "]");
+                    start = lines.Count - 1;
+                }
+                int end = start + 1;
+                while (end < lines.Count && !lines[end].StartsWith("["))
+                {
+                    end++;
+                }
+                lines.Insert(end, key + "=" + value);
+            }
+            File.WriteAllLines(FileName, lines);
+        }
+
+        private static List<string> ReadLines()
+        {
+            return File.Exists(FileName) ? new List<string>(File.ReadAllLines(FileName)) : new List<string>();
+        }
+
+        private static int FindKey(List<string> lines, string section, string key)
+        {
+            bool inSection = false;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string line = lines[i].Trim();
+                if (line.StartsWith("["))
+                {
+                    inSection = line == "[" + section + "]";
+                }
+                else if (inSection && line.StartsWith(key + "="))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+    }
+
+    abstract class ConfigInfo
+    {
+        protected string section;
+
+        public ConfigInfo(string section)
+        {
+            this.section = section;
+            LoadConfigInfoFromFile();
+        }
+
+        public abstract void LoadConfigInfoFromFile();
+    }
+
+    abstract class PlayConfigInfo : ConfigInfo
+    {
+        protected static string url_key = "Url";
+        protected static string auth_key = "Authentication";
+
+        public string _url { get; set; }
+        public string _auth { get; set; }
+
+        public PlayConfigInfo(string section) : base(section) { }
+    }
+
+    class APITestConfigInfo : ConfigInfo
+    {
+        public const string HTTP = "http";
+        public const string HTTPS = "https";
+
+        private static string app_key_key = "AppKey";
+        private static string app_secret_key = "AppSecret";
+        private static string server_IP_key = "ServerIP";
+        private static string server_port_key = "ServerPort";
+        private static string protocol_type_key = "ProtocolType";
+        private static string api_key = "API";
+
+        public string app_key { get; set; }
+        public string app_secret { get; set; }
+        public string server_IP { get; set; }
+        public string server_port { get; set; }
+        public string protocol_type { get; set; }
+        public string api { get; set; }
+
+        public APITestConfigInfo() : base("APITest") { }
+
+        public override void LoadConfigInfoFromFile()
+        {
+            app_key = OperateIniFile.ReadIniData(section, app_key_key, "");
+            app_secret = OperateIniFile.ReadIniData(section, app_secret_key, "");
+            server_IP = OperateIniFile.ReadIniData(section, server_IP_key, "");
+            server_port = OperateIniFile.ReadIniData(section, server_port_key, "");
+            protocol_type = OperateIniFile.ReadIniData(section, protocol_type_key, HTTPS);
+            api = OperateIniFile.ReadIniData(section, api_key, "");
+        }
+
+        public void SetAPIConfigInfo(string appKey, string appSecret, string serverIP, string serverPort, string protocolType, string API)
+        {
+            if (appKey != app_key)
+            {
+                app_key = appKey;
+                OperateIniFile.WriteIniData(section, app_key_key, app_key);
+            }
+            if (appSecret != app_secret)
+            {
+                app_secret = appSecret;
+                OperateIniFile.WriteIniData(section, app_secret_key, app_secret);
+            }
+            if (serverIP != server_IP)
+            {
+                server_IP = serverIP;
+                OperateIniFile.WriteIniData(section, server_IP_key, server_IP);
+            }
+            if (serverPort != server_port)
+            {
+                server_port = serverPort;
+                OperateIniFile.WriteIniData(section, server_port_key, server_port);
+            }
+            if (protocolType != protocol_type)
+            {
+                protocol_type = protocolType;
+                OperateIniFile.WriteIniData(section, protocol_type_key, protocol_type);
+            }
+            if (API != api)
+            {
+                api = API;
+                OperateIniFile.WriteIniData(section, api_key, api);
+            }
+        }
+    }
+
+    class PreviewConfigInfo : PlayConfigInfo
+    {
+        private static string gpu_key = "GPU";
+
+        public bool _gpu { get; set; }
+
+        public PreviewConfigInfo() : base("Preview") { }
+
+        public override void LoadConfigInfoFromFile()
+        {
+            _url = OperateIniFile.ReadIniData(this.section, url_key, "");
+            _auth = OperateIniFile.ReadIniData(this.section, auth_key, "");
+            _gpu = OperateIniFile.ReadIniData(this.section, gpu_key, "") == "1";
+        }
+
+        public void SetPreviewConfigInfo(PlayInfo play_info, bool GPU)
+        {
+            if (play_info.url != _url)
+            {
+                _url = play_info.url;
+                OperateIniFile.WriteIniData(this.section, url_key, _url);
+            }
+            if (play_info.authentication != _auth)
+            {
+                _auth = play_info.authentication;
+                OperateIniFile.WriteIniData(this.section, auth_key, _auth);
+            }
+            if (GPU != _gpu)
+            {
+                _gpu = GPU;
+                OperateIniFile.WriteIniData(this.section, gpu_key, _gpu ? "1" : "0");
+            }
+        }
+    }
+
     class PlaybackConfigInfo : PlayConfigInfo
     {
         private static string gpu_key = "GPU";

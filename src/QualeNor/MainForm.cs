@@ -10,6 +10,15 @@ namespace QualeNor
 {
     public partial class MainForm : Form
     {
+        //MessageBoxForm的标题
+        private const string Error = "Error";
+        private const string Warning = "Warning";
+        private const string Info = "Info";
+
+        //视频信息：封装类型、编码类型的名称
+        private static readonly string[] EncapsulationTypeArray = { "PS", "RTP" };
+        private static readonly string[] EncodeTypeArray = { "Unknown", "H264", "H265", "MPEG2", "MPEG4", "MJPEG", "SVAC", "AVS", "G711" };
+
         private bool StartPlayback()
         {
             bool result = true;
@@ -303,7 +312,7 @@ namespace QualeNor
         {
             bool result = true;
 
-            int ret = g_hcs.Video_StopPlayback(this.m_download_handle);
+            int ret = g_hcs.Video_StopDownload(this.m_download_handle);
 
             if (-1 == ret)
             {

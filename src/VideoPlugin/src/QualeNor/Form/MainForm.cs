@@ -1,5 +1,6 @@
 using GlobalCommon;
 using HCVideoSDKExport;
+using MyHttpListener;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -296,8 +297,8 @@ namespace QualeNor
             playbackBeginTime.Text = m_config_info.playback_config._begin_time;
             playbackEndTime.Text = m_config_info.playback_config._end_time;
             playbackSize.Text = m_config_info.playback_config._size;
-            this.playbackGPU.Checked = m_config_info.preview_config._gpu;
-            this.playbackReverse.Checked = m_config_info.preview_config._gpu;
+            this.playbackGPU.Checked = m_config_info.playback_config._gpu;
+            this.playbackReverse.Checked = m_config_info.playback_config._reverse;
         }
 
         private void InitIntercomInfo()
