@@ -1,5 +1,6 @@
 using QualeNor;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,8 @@ using Xunit;
 namespace QualeNor.Tests
 {
     // Runs a test on a thread of its own with a MainForm shown, as the program runs it, in a fresh working directory
-    // (where the INI file lives). Message boxes that the form opens are closed and their texts kept.
+    // (where the INI file lives). Message boxes that the form opens are closed and their texts kept; folder dialogs
+    // are answered OK, with the folder that the form proposes.
     class FormDriver
     {
         public MainForm Form { get; private set; }
@@ -30,7 +32,7 @@ namespace QualeNor.Tests
                 File.WriteAllText(Path.Combine(driver.Directory, "QualeNor.ini"), ini);
             }
             Exception failure = null;
-            Thread thread = new Thread(() =>
+            Action run = () =>
             {
                 string old = Environment.CurrentDirectory;
                 Environment.CurrentDirectory = driver.Directory;
@@ -48,10 +50,9 @@ namespace QualeNor.Tests
                     driver.Close();
                     Environment.CurrentDirectory = old;
                 }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            };
+            m_tests.Add(run);
+            m_done.Take();
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
@@ -59,6 +60,25 @@ namespace QualeNor.Tests
         }
 
         private System.Windows.Forms.Timer m_closer;
+
+        // Windows Forms under Mono posts every callback to the thread that first used it: all tests share one thread
+        private static readonly BlockingCollection<Action> m_tests = new BlockingCollection<Action>();
+        private static readonly BlockingCollection<bool> m_done = new BlockingCollection<bool>();
+
+        static FormDriver()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action run in m_tests.GetConsumingEnumerable())
+                {
+                    run();
+                    m_done.Add(true);
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
 
         public void Open()
         {
@@ -68,10 +88,17 @@ namespace QualeNor.Tests
             m_closer.Interval = 50;
             m_closer.Tick += (s, e) =>
             {
-                foreach (MessageBoxForm box in Application.OpenForms.OfType<MessageBoxForm>().ToList())
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Messages.Add(Field<Label>(box, "messageLabel").Text);
-                    box.Close();
+                    if (dialog is MessageBoxForm)
+                    {
+                        Messages.Add(Field<Label>(dialog, "messageLabel").Text);
+                        dialog.Close();
+                    }
+                    else
+                    {
+                        dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
                 }
             };
             m_closer.Start();
@@ -99,9 +126,17 @@ namespace QualeNor.Tests
             return Field<T>(Form, name);
         }
 
-        public void Click(string button)
+        // a button can be pressed when its tab is the one shown
+        public void Click(string name)
         {
-            Get<Button>(button).PerformClick();
+            Button button = Get<Button>(name);
+            Control page = button.Parent;
+            while (!(page is TabPage))
+            {
+                page = page.Parent;
+            }
+            Get<TabControl>("tabControl").SelectedTab = (TabPage)page;
+            button.PerformClick();
         }
 
         public object Call(string method, params object[] args)
