@@ -81,6 +81,16 @@ namespace QualeNor
         }
 
         public abstract void LoadConfigInfoFromFile();
+
+        //值有变化时写入INI文件，返回新值
+        protected string Update(string key, string oldValue, string newValue)
+        {
+            if (newValue != oldValue)
+            {
+                OperateIniFile.WriteIniData(section, key, newValue);
+            }
+            return newValue;
+        }
     }
 
     abstract class PlayConfigInfo : ConfigInfo
@@ -127,36 +137,12 @@ namespace QualeNor
 
         public void SetAPIConfigInfo(string appKey, string appSecret, string serverIP, string serverPort, string protocolType, string API)
         {
-            if (appKey != app_key)
-            {
-                app_key = appKey;
-                OperateIniFile.WriteIniData(section, app_key_key, app_key);
-            }
-            if (appSecret != app_secret)
-            {
-                app_secret = appSecret;
-                OperateIniFile.WriteIniData(section, app_secret_key, app_secret);
-            }
-            if (serverIP != server_IP)
-            {
-                server_IP = serverIP;
-                OperateIniFile.WriteIniData(section, server_IP_key, server_IP);
-            }
-            if (serverPort != server_port)
-            {
-                server_port = serverPort;
-                OperateIniFile.WriteIniData(section, server_port_key, server_port);
-            }
-            if (protocolType != protocol_type)
-            {
-                protocol_type = protocolType;
-                OperateIniFile.WriteIniData(section, protocol_type_key, protocol_type);
-            }
-            if (API != api)
-            {
-                api = API;
-                OperateIniFile.WriteIniData(section, api_key, api);
-            }
+            app_key = Update(app_key_key, app_key, appKey);
+            app_secret = Update(app_secret_key, app_secret, appSecret);
+            server_IP = Update(server_IP_key, server_IP, serverIP);
+            server_port = Update(server_port_key, server_port, serverPort);
+            protocol_type = Update(protocol_type_key, protocol_type, protocolType);
+            api = Update(api_key, api, API);
         }
     }
 
@@ -177,21 +163,9 @@ namespace QualeNor
 
         public void SetPreviewConfigInfo(PlayInfo play_info, bool GPU)
         {
-            if (play_info.url != _url)
-            {
-                _url = play_info.url;
-                OperateIniFile.WriteIniData(this.section, url_key, _url);
-            }
-            if (play_info.authentication != _auth)
-            {
-                _auth = play_info.authentication;
-                OperateIniFile.WriteIniData(this.section, auth_key, _auth);
-            }
-            if (GPU != _gpu)
-            {
-                _gpu = GPU;
-                OperateIniFile.WriteIniData(this.section, gpu_key, _gpu ? "1" : "0");
-            }
+            _url = Update(url_key, _url, play_info.url);
+            _auth = Update(auth_key, _auth, play_info.authentication);
+            _gpu = Update(gpu_key, _gpu ? "1" : "0", GPU ? "1" : "0") == "1";
         }
     }
 

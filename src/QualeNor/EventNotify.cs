@@ -22,5 +22,7 @@ namespace QualeNor
         public string happenTime { get; set; }
         //事件的完整JSON（缩进后），详情窗口显示
         public string eventDetails { get; set; }
+        //详情列的链接文字
+        public string details { get { return "Details"; } }
     }
 }

@@ -12,12 +12,13 @@ namespace Json
             return JsonConvert.SerializeObject(obj);
         }
 
-        //JSON字符串缩进格式化，不是JSON的原样返回
+        //JSON字符串缩进格式化（时间等字符串原样保留），不是JSON的原样返回
         public static string JsonStringIndented(string str)
         {
             try
             {
-                return JToken.Parse(str).ToString(Formatting.Indented);
+                JsonSerializerSettings settings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
+                return JsonConvert.DeserializeObject<JToken>(str, settings).ToString(Formatting.Indented);
             }
             catch (Exception)
             {
