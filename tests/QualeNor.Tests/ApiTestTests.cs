@@ -64,7 +64,7 @@ namespace QualeNor.Tests
         };
 
         [Fact]
-        public void ApiTestSendsASignedRequestAndShowsTheAnswerIndented()
+        public async Task ApiTestSendsASignedRequestAndShowsTheAnswerIndented()
         {
             int port = FreePort();
             Task<string> gateway = Gateway(port, "/artemis/api/resource/v1/cameras", 200, "{\"code\":\"0\",\"msg\":\"success\"}");
@@ -82,25 +82,25 @@ namespace QualeNor.Tests
                 Assert.Contains("ServerPort=" + port, d.Ini());
                 Assert.Contains("ProtocolType=http\n", d.Ini().Replace("\r", ""));
             });
-            Assert.Equal("signed POST key1 {\"pageNo\":1}", gateway.Result);
+            Assert.Equal("signed POST key1 {\"pageNo\":1}", await gateway);
         }
 
         [Fact]
-        public void QueryParametersAreSignedSortedByName()
+        public async Task QueryParametersAreSignedSortedByName()
         {
             int port = FreePort();
             Task<string> gateway = Gateway(port, "/artemis/api/x?a=1&b=2&c=3", 200, "ok");
             Assert.Equal("ok", HttpClientImpl.Get("http://127.0.0.1:" + port + "/artemis/api/x?c=3&a=1&b=2", Headers, "key1", "secret1", 10));
-            Assert.StartsWith("signed GET", gateway.Result);
+            Assert.StartsWith("signed GET", await gateway);
         }
 
         [Fact]
-        public void AnErrorStatusGivesBackItsBody()
+        public async Task AnErrorStatusGivesBackItsBody()
         {
             int port = FreePort();
             Task<string> gateway = Gateway(port, "/artemis/api/x", 404, "{\"code\":\"404\"}");
             Assert.Equal("{\"code\":\"404\"}", HttpClientImpl.Delete("http://127.0.0.1:" + port + "/artemis/api/x", Headers, "key1", "secret1", 10));
-            gateway.Wait();
+            await gateway;
         }
 
         [Fact]
