@@ -617,6 +617,10 @@ namespace QualeNor
             try
             {
                 root = JsonConvert.DeserializeObject<Root>(eventObj);
+                if (root?.@params?.events == null)
+                {
+                    throw new JsonSerializationException("No params.events in the event notify.");
+                }
             }
             catch(Exception)
             {

@@ -84,7 +84,7 @@ namespace HCVideoSDKExport
 
     //回调函数：负责上层接收画面流和音频流，做渲染
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnDecodeDataCallback(int iPlayHnadle, [In, MarshalAs(UnmanagedType.LPStr)]string pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData);
+    public delegate void pfnDecodeDataCallback(int iPlayHnadle, IntPtr pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData);
     //回调函数：下载时，进度百分比回调
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
     public delegate void pfnDownloadCallback(int iDownloadHnadle, float fPercent, int iMsg, IntPtr pUserData);
@@ -93,7 +93,7 @@ namespace HCVideoSDKExport
     public delegate void pfnMsgCallback(int iPlayHnadle, int iMessage, IntPtr pUserData);
     //回调函数：收到二进制数据回调 
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnStreamCallback(int iPlayHnadle, int iStreamDataType, [In, MarshalAs(UnmanagedType.LPStr)]string pDataArray, int iDataLen, IntPtr pUserData);
+    public delegate void pfnStreamCallback(int iPlayHnadle, int iStreamDataType, IntPtr pDataArray, int iDataLen, IntPtr pUserData);
 
     //封装外部接口
    

@@ -82,15 +82,18 @@ namespace QualeNor.Tests
         }
 
         [Fact]
-        public void ABodyThatIsNotJsonIsListedRawAndClearEmptiesTheList()
+        public void ABodyWithoutEventsIsListedRawAndClearEmptiesTheList()
         {
             FormDriver.Run(d =>
             {
                 int port = Listen(d);
                 Post(d, port, "not json");
-                Assert.True(d.WaitFor(() => d.Get<Label>("eventsCount").Text == "1"));
+                Post(d, port, "{\"method\":\"OnEventNotify\"}");
+                Post(d, port, "");
+                Assert.True(d.WaitFor(() => d.Get<Label>("eventsCount").Text == "3"));
                 DataGridView grid = d.Get<DataGridView>("EventDataGridView");
                 Assert.Equal("not json", ((EventsItem)grid.Rows[0].DataBoundItem).eventDetails);
+                Assert.Equal("{\n  \"method\": \"OnEventNotify\"\n}", ((EventsItem)grid.Rows[1].DataBoundItem).eventDetails.Replace("\r", ""));
                 d.Click("ClearListButton");
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Equal("0", d.Get<Label>("eventsCount").Text);

@@ -1,6 +1,7 @@
 using HCVideoSDKExport;
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -25,9 +26,19 @@ namespace QualeNor.Tests
             {
                 d.Get<TextBox>("previewUrl").Text = "rtsp://127.0.0.1/preview";
                 d.Get<TextBox>("previewAuth").Text = "token";
+                HCVideoSDKImpl sdk = d.Get<HCVideoSDKImpl>("g_hcs");
+                pfnDecodeDataCallback show = sdk.m_DecodeDataCallback;
+                byte[] frame = null;
+                sdk.m_DecodeDataCallback = (handle, data, length, width, height, type, stamp, user) =>
+                {
+                    frame = new byte[length];
+                    Marshal.Copy(data, frame, 0, length);
+                    show(handle, data, length, width, height, type, stamp, user);
+                };
                 d.Click("previewButton");
                 Assert.Equal("Stop", d.Get<Button>("previewButton").Text);
                 Assert.True(d.WaitFor(() => d.Get<PictureBox>("PreviewWindow").Visible && !d.Get<Label>("previewLoading").Visible));
+                Assert.Equal(1920 * 1080 * 3 / 2, frame.Length);
                 Assert.True(d.Get<FlowLayoutPanel>("previewOperatePanel").Visible);
 
                 d.Click("getVideoInfoButton");

@@ -395,7 +395,7 @@ namespace QualeNor
         }
 
         //码流解码回调
-        public void OnDecodeDataCallback(int iPlayHandle, string pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData)
+        public void OnDecodeDataCallback(int iPlayHandle, IntPtr pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData)
         {
             PlayType type = (PlayType)HCVideoSDKImpl.IntPtrToStruct<Int32>(pUserData);
             switch (type)
@@ -419,7 +419,7 @@ namespace QualeNor
         }
 
         //数据回调
-        public void OnStreamCallback(int iPlayHandle, int iStreamDataType, String pDataArray, int iDataLen, IntPtr pUserData)
+        public void OnStreamCallback(int iPlayHandle, int iStreamDataType, IntPtr pDataArray, int iDataLen, IntPtr pUserData)
         {
             //将数据回调出来，用户可以根据需要使用数据
         }
