@@ -31,8 +31,12 @@ namespace QualeNor.Tests
                 byte[] frame = null;
                 sdk.m_DecodeDataCallback = (handle, data, length, width, height, type, stamp, user) =>
                 {
-                    frame = new byte[length];
-                    Marshal.Copy(data, frame, 0, length);
+                    if (frame == null)
+                    {
+                        byte[] copy = new byte[length];
+                        Marshal.Copy(data, copy, 0, length);
+                        frame = copy;
+                    }
                     show(handle, data, length, width, height, type, stamp, user);
                 };
                 d.Click("previewButton");
