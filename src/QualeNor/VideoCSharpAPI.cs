@@ -1,8 +1,6 @@
 using Json;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.Expando;
 
 namespace HCVideoSDKExport
 {
@@ -84,16 +82,16 @@ namespace HCVideoSDKExport
 
     //回调函数：负责上层接收画面流和音频流，做渲染
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnDecodeDataCallback(int iPlayHnadle, IntPtr pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData);
+    public delegate void pfnDecodeDataCallback(int iPlayHandle, IntPtr pDataArray, int iDataLen, int iWidth, int iHeight, int iFrameType, int iTimeStamp, IntPtr pUserData);
     //回调函数：下载时，进度百分比回调
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnDownloadCallback(int iDownloadHnadle, float fPercent, int iMsg, IntPtr pUserData);
+    public delegate void pfnDownloadCallback(int iDownloadHandle, float fPercent, int iMsg, IntPtr pUserData);
     //回调函数：消息回调
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnMsgCallback(int iPlayHnadle, int iMessage, IntPtr pUserData);
+    public delegate void pfnMsgCallback(int iPlayHandle, int iMessage, IntPtr pUserData);
     //回调函数：收到二进制数据回调 
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void pfnStreamCallback(int iPlayHnadle, int iStreamDataType, IntPtr pDataArray, int iDataLen, IntPtr pUserData);
+    public delegate void pfnStreamCallback(int iPlayHandle, int iStreamDataType, IntPtr pDataArray, int iDataLen, IntPtr pUserData);
 
     //封装外部接口
    
@@ -245,7 +243,7 @@ namespace HCVideoSDKExport
             info.fnMsg = m_MsgCallback;
             info.fnStream = m_StreamCallback;
             info.fnDecodedStream = m_DecodeDataCallback;
-            info.pUserData = StructToIntPtr(0);
+            info.pUserData = StructToIntPtr((int)PlayType.PREVIEW);
             info.szReserve = new char[64];
 
             String param = MyJson.GetJsonStringByObject(play_info);
@@ -330,7 +328,7 @@ namespace HCVideoSDKExport
             info.fnMsg = m_MsgCallback;
             info.fnStream = m_StreamCallback;
             info.fnDecodedStream = m_DecodeDataCallback;
-            info.pUserData = StructToIntPtr(1);
+            info.pUserData = StructToIntPtr((int)PlayType.PLAYBACK);
             info.szReserve = new char[64];
 
             var jsonObj = MyJson.GetJsonStringByObject(play_info);
