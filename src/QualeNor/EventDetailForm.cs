@@ -19,7 +19,7 @@ namespace QualeNor
 
         private void EventDetailForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MainForm.g_detailFrom = null;
+            MainForm.g_detailForm = null;
         }
 
         private void InitializeComponent()

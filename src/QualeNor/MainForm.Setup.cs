@@ -12,7 +12,7 @@ namespace QualeNor
 {
     public partial class MainForm : Form
     {
-        public static EventDetailForm g_detailFrom { get; set; }
+        public static EventDetailForm g_detailForm { get; set; }
 
         private HCVideoSDKImpl g_hcs = new HCVideoSDKImpl();
         private MyConfigInfo m_config_info;
@@ -209,10 +209,10 @@ namespace QualeNor
             StringFormat stringFormat = new StringFormat();
             stringFormat.LineAlignment = StringAlignment.Center;
             stringFormat.Alignment = StringAlignment.Center;
-            SolidBrush whiteTextBrush = new SolidBrush(Color.FromArgb(23, 23, 23));
+            SolidBrush blackBackgroundBrush = new SolidBrush(Color.FromArgb(23, 23, 23));
             SolidBrush blueBackgroundBrush = new SolidBrush(Color.FromArgb(0, 191, 255));
             SolidBrush greyTextBrush = new SolidBrush(Color.FromArgb(200, 200, 200));
-            SolidBrush whiteBackgroundBrush = new SolidBrush(Color.FromArgb(250, 250, 250));
+            SolidBrush whiteTextBrush = new SolidBrush(Color.FromArgb(250, 250, 250));
             Font tabFont = tabControl.Font;
             SolidBrush greyBackGroundBrush = new SolidBrush(Color.FromArgb(35, 35, 35));
             e.Graphics.FillRectangle(greyBackGroundBrush, pageBounds);
@@ -220,7 +220,7 @@ namespace QualeNor
             Rectangle tabBackGroundBounds = pageBounds;
             tabBackGroundBounds.Height = 45;
 
-            e.Graphics.FillRectangle(whiteTextBrush, tabBackGroundBounds);
+            e.Graphics.FillRectangle(blackBackgroundBrush, tabBackGroundBounds);
 
             for (int i = 0; i < this.tabControl.TabPages.Count; i++)
             {
@@ -230,7 +230,7 @@ namespace QualeNor
 
                 if (i == this.tabControl.SelectedIndex)
                 {
-                    textBrush = whiteBackgroundBrush;
+                    textBrush = whiteTextBrush;
                     bkBrush = blueBackgroundBrush;
                     Rectangle selectedBounds = tabBounds;
                     selectedBounds.X -= 2;
@@ -250,7 +250,7 @@ namespace QualeNor
                 else
                 {
                     textBrush = greyTextBrush;
-                    bkBrush = whiteTextBrush;
+                    bkBrush = blackBackgroundBrush;
                     e.Graphics.FillRectangle(bkBrush, tabBounds);
 
                     Pen bkPen = new Pen(greyTextBrush, 1);
@@ -675,8 +675,8 @@ namespace QualeNor
                 return;
             }
 
-            string info = "Encapsulation Type: " + EncapsulationTypeArray[detialInfo.iEncapsulationType % 2] + "\t\t\r\n\r\n";
-            info += " Video Encode Type: " + EncodeTypeArray[detialInfo.iEncodeType % 9] + "\r\n\r\n";
+            string info = "Encapsulation Type: " + EncapsulationTypeArray[detialInfo.iEncapsulationType % EncapsulationTypeArray.Length] + "\t\t\r\n\r\n";
+            info += " Video Encode Type: " + EncodeTypeArray[detialInfo.iEncodeType % EncodeTypeArray.Length] + "\r\n\r\n";
             info += "  Video Frame Rate: " + detialInfo.iFrameRate + "\n\n";
             info += "       Frame Width: " + detialInfo.iWidth + "\r\n\r\n";
             info += "      Frame Height: " + detialInfo.iHeight;

@@ -60,12 +60,12 @@ namespace QualeNor
 
             if (m_is_reverse_play)
             {
-                this.m_playback_handle = g_hcs.Video_StartPlayback(pi, handle, (int)end_time, (int)start_time, use_display_card);
+                this.m_playback_handle = g_hcs.Video_StartPlayback(pi, handle, end_time, start_time, use_display_card);
                 playbackCurrentTime.Text = SecondsToString(this.m_playback_total_seconds);
             }
             else
             {
-                this.m_playback_handle = g_hcs.Video_StartPlayback(pi, handle, (int)start_time, (int)end_time, use_display_card);
+                this.m_playback_handle = g_hcs.Video_StartPlayback(pi, handle, start_time, end_time, use_display_card);
             }
 
             if (-1 == this.m_playback_handle)
@@ -228,8 +228,8 @@ namespace QualeNor
             }
             else
             {
-                string infoStr = "Encapsulation Type: " + EncapsulationTypeArray[info.iEncapsulationType%2] + "\t\t\r\n\r\n";
-                infoStr += " Video Encode Type: " + EncodeTypeArray[info.iEncodeType%9] + "\r\n\r\n";
+                string infoStr = "Encapsulation Type: " + EncapsulationTypeArray[info.iEncapsulationType % EncapsulationTypeArray.Length] + "\t\t\r\n\r\n";
+                infoStr += " Video Encode Type: " + EncodeTypeArray[info.iEncodeType % EncodeTypeArray.Length] + "\r\n\r\n";
                 infoStr += "  Video Frame Rate: " + info.iFrameRate + "\n\n";
                 infoStr += "       Frame Width: " + info.iWidth + "\r\n\r\n";
                 infoStr += "      Frame Height: " + info.iHeight;
@@ -666,18 +666,18 @@ namespace QualeNor
         {
             if (e.RowIndex >= 0)
             {
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == details.Index)
                 {
                     EventsItem eventItem = EventDataGridView.CurrentRow.DataBoundItem as EventsItem;
 
-                    if (g_detailFrom == null)
+                    if (g_detailForm == null)
                     {
-                        g_detailFrom = new EventDetailForm();
-                        g_detailFrom.Show();
+                        g_detailForm = new EventDetailForm();
+                        g_detailForm.Show();
                     }
 
-                    g_detailFrom.TopMost = true;
-                    g_detailFrom.SetEventDetail(eventItem.eventDetails);
+                    g_detailForm.TopMost = true;
+                    g_detailForm.SetEventDetail(eventItem.eventDetails);
                 }
             }
         }

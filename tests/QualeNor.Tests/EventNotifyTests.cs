@@ -43,12 +43,12 @@ namespace QualeNor.Tests
 
                 grid.CurrentCell = grid.Rows[0].Cells[5];
                 d.Call("EventDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(5, 0));
-                Assert.NotNull(MainForm.g_detailFrom);
-                string details = FormDriver.Field<TextBox>(MainForm.g_detailFrom, "detailTextBox").Text;
+                Assert.NotNull(MainForm.g_detailForm);
+                string details = FormDriver.Field<TextBox>(MainForm.g_detailForm, "detailTextBox").Text;
                 Assert.Contains("\"srcName\": \"Gate 1\",", details);
                 Assert.Contains("\"happenTime\": \"2026-12-10T10:00:00.000+08:00\"", details);
-                MainForm.g_detailFrom.Close();
-                Assert.Null(MainForm.g_detailFrom);
+                MainForm.g_detailForm.Close();
+                Assert.Null(MainForm.g_detailForm);
 
                 d.Click("listenButton");
                 Assert.Equal("Listen", d.Get<Button>("listenButton").Text);
