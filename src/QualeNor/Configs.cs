@@ -229,13 +229,13 @@ namespace QualeNor
             {
                 _gpu = GPU;
                 String value = _gpu ? "1" : "0";
-                OperateIniFile.WriteIniData(this.section, gpu_key, value); ;
+                OperateIniFile.WriteIniData(this.section, gpu_key, value);
             }
             if (Reverse != _reverse)
             {
                 _reverse = Reverse;
                 String value = _reverse ? "1" : "0";
-                OperateIniFile.WriteIniData(this.section, reverse_key, value); ;
+                OperateIniFile.WriteIniData(this.section, reverse_key, value);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace QualeNor.Properties
             {
                 if (resourceMan == null)
                 {
-                    ResourceManager resourceManager = (resourceMan = new ResourceManager("QualeNor.Properties.Resources", typeof(Resources).Assembly));
+                    resourceMan = new ResourceManager("QualeNor.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
