@@ -761,18 +761,18 @@ namespace QualeNor
 
         private void playbackTimeTrackBarSeek()
         {
-            long timePercent = 0;
+            long timeMilliseconds = 0;
             int timeStamp = 0;
             if (m_is_reverse_play)
             {
-                timePercent = (m_playback_total_seconds) * (1000 - playbackTimeTrackBar.Value);
+                timeMilliseconds = (m_playback_total_seconds) * (1000 - playbackTimeTrackBar.Value);
             }
             else
             {
-                timePercent = (m_playback_total_seconds) * playbackTimeTrackBar.Value;
+                timeMilliseconds = (m_playback_total_seconds) * playbackTimeTrackBar.Value;
             }
             
-            timeStamp = (int)(timePercent / 1000.0 + m_playback_begin_time);
+            timeStamp = (int)(timeMilliseconds / 1000.0 + m_playback_begin_time);
             int ret = g_hcs.Video_PlaybackSeek(m_playback_handle, timeStamp);
             if (-1 == ret)
             {
@@ -802,17 +802,17 @@ namespace QualeNor
 
         private void playbackTimeTrackBar_Scroll(object sender, EventArgs e)
         {
-            long time_percent=0;
+            long time_seconds=0;
             if (m_is_reverse_play)
             {
-                time_percent = (long)((m_playback_total_seconds) * (1000 - playbackTimeTrackBar.Value) / 1000.0);
+                time_seconds = (long)((m_playback_total_seconds) * (1000 - playbackTimeTrackBar.Value) / 1000.0);
             }
             else
             {
-                time_percent = (long)((m_playback_total_seconds) * (playbackTimeTrackBar.Value) / 1000.0);
+                time_seconds = (long)((m_playback_total_seconds) * (playbackTimeTrackBar.Value) / 1000.0);
             }
             
-            playbackCurrentTime.Text = SecondsToString(time_percent);
+            playbackCurrentTime.Text = SecondsToString(time_seconds);
         }
 
         /// <summary>
